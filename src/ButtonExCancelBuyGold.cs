@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ButtonExCancelBuyGold : MonoBehaviour
+{
+	public void OnButtonRelease()
+	{
+		GUICamera.DisableGUI(GUIManager.GUINames.GUIExtraPauseBuyGold);
+	}
+}

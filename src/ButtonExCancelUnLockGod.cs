@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ButtonExCancelUnLockGod : MonoBehaviour 
+{
+	public void OnButtonRelease()
+	{
+		GUICamera.DisableGUI(GUIManager.GUINames.GUIExtraPauseUnLockGod);
+	}
+}

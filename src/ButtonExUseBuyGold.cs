@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class ButtonExUseBuyGold : MonoBehaviour
+{
+	public ButtonExConfirmBuyGold exconfirmbuygold;
+
+	public void OnButtonRelease()
+	{
+		exconfirmbuygold.WaitBuyMessage();
+	}
+}

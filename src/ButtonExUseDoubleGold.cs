@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class ButtonExUseDoubleGold : MonoBehaviour 
+{
+	public ButtonExConfirmDoubleGold exconfirmdoublegold;
+	
+	public void OnButtonRelease()
+	{
+		exconfirmdoublegold.WaitDoubleGoldMessage();
+	}
+}

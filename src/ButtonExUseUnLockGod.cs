@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class ButtonExUseUnLockGod : MonoBehaviour 
+{
+	public ButtonExConfirmUnLockGod exconfirmunlockgod;
+
+	public void OnButtonRelease()
+	{
+		exconfirmunlockgod.WaitUnLockGodMessage();
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ButtonNextDialog : MonoBehaviour
+{
+	public void OnButtonRelease()
+	{
+		GUIDialog.NextString();
+	}
+}
