@@ -14,6 +14,7 @@ public class ButtonPause : MonoBehaviour
         }
         else
         {
+            GUICamera.DisableGUI(GUIManager.GUINames.GUIPause);
             Time.timeScale = GUIPause.PreTimeScale;
         }
 	}

@@ -203,7 +203,7 @@ public class GMCommand : MonoBehaviour {
 	/// Money is not touched. It always reports success.
 	/// </summary>
 	bool clearAllItemAndEquip() {
-		mdc.PlayerBag.clear_AllItems();
+		mdc.playerItemBag.clear_AllItems();
 		for(int i = 0; i < mdc.PropsSlot.Length; i++) 
 			mdc.PropsSlot[i] = null;
 		

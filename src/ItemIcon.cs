@@ -83,7 +83,7 @@ public class ItemIcon : DraggableIconButton, IWarehouseIcon
 		// Every icon starts empty; the item is filled in later by ChangeItem.
 		ChangeToEmptyState();
 
-        set_EnableDrag(booIsEmptyIcon);
+        set_EnableDrag(!booIsEmptyIcon);
 
         base.HideSelected();
 	}

@@ -1,0 +1,32 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// The active skills' table (Data/ActiveSkill.xml), kept in statics by ID.
+/// </summary>
+public class ActiveSkillTable : MonoBehaviour {
+	static Dictionary<int, ActiveSkill> table = new Dictionary<int, ActiveSkill>();
+
+	public void Load()
+	{
+		LoadTable();
+	}
+
+	// also run on the first look-up, for a battle whose heroes did not come through the sample path
+	static void LoadTable()
+	{
+		table.Clear();
+		foreach(ActiveSkill row in TableReader.Read<ActiveSkill>("Data/ActiveSkill"))
+			table[row.ID] = row;
+	}
+
+	/// <summary> null for an unknown ID </summary>
+	public static ActiveSkill get_ActiveSkill(int id)
+	{
+		if(table.Count == 0)
+			LoadTable();
+		ActiveSkill row;
+		table.TryGetValue(id, out row);
+		return row;
+	}
+}

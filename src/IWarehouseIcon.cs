@@ -1,0 +1,5 @@
+/// <summary> An icon of the bag or warehouse. </summary>
+public interface IWarehouseIcon
+{
+	bool IsEmpty { get; }
+}

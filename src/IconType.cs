@@ -1,0 +1,7 @@
+/// <summary> What an icon shows. </summary>
+public enum IconType
+{
+	Equip,
+	Props,
+	Skill,
+}

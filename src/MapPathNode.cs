@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// A point of the path drawn between the big map's stage buttons.
+public class MapPathNode : MonoBehaviour
+{
+}

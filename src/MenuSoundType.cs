@@ -1,0 +1,5 @@
+/// <summary> Sounds of the menus. </summary>
+public enum MenuSoundType
+{
+	click,
+}

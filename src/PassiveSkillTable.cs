@@ -1,0 +1,32 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// The passive skills' table (Data/PassiveSkill.xml), kept in statics by ID.
+/// </summary>
+public class PassiveSkillTable : MonoBehaviour {
+	static Dictionary<int, PassiveSkill> table = new Dictionary<int, PassiveSkill>();
+
+	public void Load()
+	{
+		LoadTable();
+	}
+
+	// also run on the first look-up, for a battle whose heroes did not come through the sample path
+	static void LoadTable()
+	{
+		table.Clear();
+		foreach(PassiveSkill row in TableReader.Read<PassiveSkill>("Data/PassiveSkill"))
+			table[row.ID] = row;
+	}
+
+	/// <summary> null for an unknown ID </summary>
+	public static PassiveSkill get_PassiveSkill(int id)
+	{
+		if(table.Count == 0)
+			LoadTable();
+		PassiveSkill row;
+		table.TryGetValue(id, out row);
+		return row;
+	}
+}
