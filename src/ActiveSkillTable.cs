@@ -7,12 +7,17 @@ using System.Collections.Generic;
 public class ActiveSkillTable : MonoBehaviour {
 	static Dictionary<int, ActiveSkill> table = new Dictionary<int, ActiveSkill>();
 
+	// also loaded on first use, for a battle or menu that did not come through the sample path
+	static ActiveSkillTable()
+	{
+		LoadTable();
+	}
+
 	public void Load()
 	{
 		LoadTable();
 	}
 
-	// also run on the first look-up, for a battle whose heroes did not come through the sample path
 	static void LoadTable()
 	{
 		table.Clear();
@@ -23,8 +28,6 @@ public class ActiveSkillTable : MonoBehaviour {
 	/// <summary> null for an unknown ID </summary>
 	public static ActiveSkill get_ActiveSkill(int id)
 	{
-		if(table.Count == 0)
-			LoadTable();
 		ActiveSkill row;
 		table.TryGetValue(id, out row);
 		return row;

@@ -13,12 +13,17 @@ public class EquipmentTable : MonoBehaviour {
 
 	static Dictionary<int, Equipment> table = new Dictionary<int, Equipment>();
 
+	// also loaded on first use, for a battle or menu that did not come through the sample path
+	static EquipmentTable()
+	{
+		LoadTable();
+	}
+
 	public void Load()
 	{
 		LoadTable();
 	}
 
-	// also run on the first look-up, for a battle whose heroes did not come through the sample path
 	static void LoadTable()
 	{
 		table.Clear();
@@ -38,8 +43,6 @@ public class EquipmentTable : MonoBehaviour {
 	/// <summary> null for an unknown ID </summary>
 	public static Equipment get_Equip(int id)
 	{
-		if(table.Count == 0)
-			LoadTable();
 		Equipment row;
 		table.TryGetValue(id, out row);
 		return row;

@@ -12,6 +12,8 @@ public class GUIColdTimeHalf : MonoBehaviour
 	//first state: return, apply and texts 0-2
 	void OnEnable()
 	{
+		//the store's answer reaches these buttons while they are hidden
+		ButtonConfirmForCDTime.instance = buttonConfirm;
 		buttonReturn.gameObject.SetActive(true);
 		buttonApply.gameObject.SetActive(true);
 		buttonConfirm.gameObject.SetActive(false);

@@ -11,6 +11,8 @@ public class GUIExtraPauseCPBuyGold : MonoBehaviour
 	//first state: use, cancel and texts 0, 1, 3
 	void OnEnable()
 	{
+		//the store's answer reaches these buttons while they are hidden
+		ButtonExConfirmBuyGold.instance = buttonexconfirmbuygold;
 		buttonexusebuygold.gameObject.SetActive(true);
 		buttonexcancelbuygold.gameObject.SetActive(true);
 		buttonexconfirmbuygold.gameObject.SetActive(false);

@@ -11,6 +11,8 @@ public class GUIExtraPauseCPDoubleGold : MonoBehaviour
 	//first state: use, cancel and texts 0, 1, 3
 	void OnEnable()
 	{
+		//the store's answer reaches these buttons while they are hidden
+		ButtonExConfirmDoubleGold.instance = buttonexconfirmdoublegold;
 		buttonexusedoublegold.gameObject.SetActive(true);
 		buttonexcanceldoublegold.gameObject.SetActive(true);
 		buttonexconfirmdoublegold.gameObject.SetActive(false);

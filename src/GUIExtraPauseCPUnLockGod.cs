@@ -11,6 +11,8 @@ public class GUIExtraPauseCPUnLockGod : MonoBehaviour
 	//first state: use, cancel and texts 0, 1, 3
 	void OnEnable()
 	{
+		//the store's answer reaches these buttons while they are hidden
+		ButtonExConfirmUnLockGod.instance = buttonexconfirmunlockgod;
 		buttonexuseunlockgod.gameObject.SetActive(true);
 		buttonexcancelunlockgod.gameObject.SetActive(true);
 		buttonexconfirmunlockgod.gameObject.SetActive(false);

@@ -22,6 +22,9 @@ public class GUIHeroRevive : MonoBehaviour
 	//first state: use, cancel, texts 0, 1, 7 (offer) and 8 (its description)
 	void OnEnable()
 	{
+		//the store's answer reaches these buttons while they are hidden
+		ButtonExtraCPConfirm.instance = buttonExtraCPConfirm;
+		ButtonExtraCPFailure.instance = buttonExtraCPFailure;
 		buttonExtraCPuse.gameObject.SetActive(true);
 		buttonExtraCPcancel.gameObject.SetActive(true);
 		buttonExtraCPConfirm.gameObject.SetActive(false);

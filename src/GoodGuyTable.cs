@@ -7,12 +7,17 @@ using System.Collections.Generic;
 public class GoodGuyTable : MonoBehaviour {
 	static Dictionary<int, GoodGuy> table = new Dictionary<int, GoodGuy>();
 
+	// also loaded on first use, for a battle or menu that did not come through the sample path
+	static GoodGuyTable()
+	{
+		LoadTable();
+	}
+
 	public void Load()
 	{
 		LoadTable();
 	}
 
-	// also run on the first look-up, for a battle whose heroes did not come through the sample path
 	static void LoadTable()
 	{
 		table.Clear();
@@ -23,8 +28,6 @@ public class GoodGuyTable : MonoBehaviour {
 	/// <summary> null for an unknown ID </summary>
 	public static GoodGuy get_GoodGuy(int id)
 	{
-		if(table.Count == 0)
-			LoadTable();
 		GoodGuy row;
 		table.TryGetValue(id, out row);
 		return row;

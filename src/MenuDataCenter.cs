@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The menus' data (on the object tagged "MenuDataCenter"): the bag, the props bar and one
-/// CharacterDataAdapter per hero of PlayerData.PCList. The skill tables must be loaded.
+/// CharacterDataAdapter per hero of PlayerData.PCList.
 /// </summary>
 public class MenuDataCenter : MonoBehaviour
 {

@@ -7,12 +7,17 @@ using System.Collections.Generic;
 public class PassiveSkillTable : MonoBehaviour {
 	static Dictionary<int, PassiveSkill> table = new Dictionary<int, PassiveSkill>();
 
+	// also loaded on first use, for a battle or menu that did not come through the sample path
+	static PassiveSkillTable()
+	{
+		LoadTable();
+	}
+
 	public void Load()
 	{
 		LoadTable();
 	}
 
-	// also run on the first look-up, for a battle whose heroes did not come through the sample path
 	static void LoadTable()
 	{
 		table.Clear();
@@ -23,8 +28,6 @@ public class PassiveSkillTable : MonoBehaviour {
 	/// <summary> null for an unknown ID </summary>
 	public static PassiveSkill get_PassiveSkill(int id)
 	{
-		if(table.Count == 0)
-			LoadTable();
 		PassiveSkill row;
 		table.TryGetValue(id, out row);
 		return row;

@@ -3,9 +3,9 @@ using UnityEngine;
 /// <summary>
 /// Base of every icon button: one icon of its group selected at a time (through the group's
 /// SingleSelectionController), the icon it shows, its property marks and whether it takes input.
-/// The host gives input through ProcessInput, only while IsEnableControl is true.
+/// The touch screen (UIManager.Touch) gives input through ProcessInput while IsEnableControl is true.
 /// </summary>
-public class SelectableIconButton : MonoBehaviour
+public class SelectableIconButton : MonoBehaviour, IUIObject
 {
 	public SingleSelectionController selectionController;
 

@@ -40,12 +40,17 @@ public class TextTable : MonoBehaviour {
 	static Dictionary<int, string> uiTexts = new Dictionary<int, string>();
 	static Dictionary<int, string> achievementTexts = new Dictionary<int, string>();
 
+	// also loaded on first use, for a battle or menu that did not come through the sample path
+	static TextTable()
+	{
+		LoadTable();
+	}
+
 	public void Load()
 	{
 		LoadTable();
 	}
 
-	// also run on the first look-up, for a battle whose heroes did not come through the sample path
 	static void LoadTable()
 	{
 		uiTexts.Clear();
@@ -59,8 +64,6 @@ public class TextTable : MonoBehaviour {
 	/// <summary> null for an unknown ID </summary>
 	public static string get_UITextByID(int id)
 	{
-		if(uiTexts.Count == 0)
-			LoadTable();
 		string text;
 		uiTexts.TryGetValue(id, out text);
 		return text;
@@ -74,8 +77,6 @@ public class TextTable : MonoBehaviour {
 	/// <summary> 0 the shared post's caption, 1-5 titles, 11-15 descriptions; null for an unknown ID </summary>
 	public static string get_AchievementTextByID(int id)
 	{
-		if(uiTexts.Count == 0)
-			LoadTable();
 		string text;
 		achievementTexts.TryGetValue(id, out text);
 		return text;

@@ -8,6 +8,22 @@ public struct POINTER_INFO {
 	public INPUT_EVENT evt;
 }
 
+// A control that takes touches.
+public interface IUIObject {
+	bool IsEnableControl { get; }
+	void ProcessInput(ref POINTER_INFO ptr);
+}
+
+// The touch screen (the host's side): a touch reaches a control only while its input is on.
+public static class UIManager {
+	public static void Touch(IUIObject control, POINTER_INFO.INPUT_EVENT evt) {
+		if (!control.IsEnableControl) return;
+		POINTER_INFO ptr = new POINTER_INFO();
+		ptr.evt = evt;
+		control.ProcessInput(ref ptr);
+	}
+}
+
 public class SpriteText : MonoBehaviour {
 	public string Text = "";
 	public Color color = Color.white;

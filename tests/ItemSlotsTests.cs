@@ -29,7 +29,7 @@ public class ItemSlotsTests {
 		return m;
 	}
 
-	static void Press(ItemIcon i) { var p = new POINTER_INFO { evt = POINTER_INFO.INPUT_EVENT.PRESS }; i.ProcessInput(ref p); }
+	static void Press(ItemIcon i) { UIManager.Touch(i, POINTER_INFO.INPUT_EVENT.PRESS); }
 	static void Drop(ItemIcon icon, ItemIcon slot) { slot.GetComponentInChildren<ItemSlotDropBoard>().OnDrop(icon); }
 
 	[Fact]

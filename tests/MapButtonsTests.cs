@@ -35,7 +35,7 @@ public class MapButtonsTests {
 		for (int r = 2; r <= 5; r++) regions[r].SetMapState();
 	}
 
-	void Press(int r) { var p = new POINTER_INFO { evt = POINTER_INFO.INPUT_EVENT.PRESS }; regions[r].ProcessInput(ref p); }
+	void Press(int r) { UIManager.Touch(regions[r], POINTER_INFO.INPUT_EVENT.PRESS); }
 
 	[Fact]
 	public void PressingRegionsGoesToBattleOrBuysTheNextRegion() {

@@ -17,14 +17,14 @@ public static class Panels {
 		return Child(parent).AddComponent<T>();
 	}
 
-	// the panel at its GUINames number: a part for each button field (enabled once at load), then closed
+	// the panel at its GUINames number, closed from the start, with a part for each button field
 	public static T Panel<T>(GUIManager gm, int name) where T : Component
 	{
 		GameObject panel = gm.panels[name] = Child(gm.gameObject);
+		panel.SetActive(false);
 		foreach(FieldInfo f in typeof(T).GetFields())
 			if(typeof(Component).IsAssignableFrom(f.FieldType))
 				Child(panel).AddComponent(f.FieldType);
-		panel.SetActive(false);
 		return panel.AddComponent<T>();
 	}
 

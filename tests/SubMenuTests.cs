@@ -46,7 +46,7 @@ public class SubMenuTests {
 	}
 
 	void Touch(Entry e, params Evt[] evts) {
-		foreach (var v in evts) { var p = new POINTER_INFO { evt = v }; buttons[e].ProcessInput(ref p); }
+		foreach (var v in evts) UIManager.Touch(buttons[e], v);
 	}
 	const Evt PRESS = Evt.PRESS, RELEASE = Evt.RELEASE;
 
@@ -64,7 +64,8 @@ public class SubMenuTests {
 		Touch(Entry.CompanyWeb, PRESS, RELEASE);
 		Assert.Single(Host.OpenedURLs);
 		buttons[Entry.Equip].DisableButton();
-		Assert.False(buttons[Entry.Equip].IsEnableControl);	// the touch screen gives it no more input
+		Touch(Entry.Equip, PRESS, RELEASE);
+		Assert.Equal(3, Host.LoadedLevels.Count + Host.OpenedURLs.Count);	// it takes no more input
 		Assert.Equal(0.6f, buttons[Entry.Equip].superIconSprite.color.a);
 		Assert.Equal(0.7f, buttons[Entry.Equip].GetComponentInChildren<SpriteText>().color.r);
 	}

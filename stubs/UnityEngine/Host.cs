@@ -23,7 +23,8 @@ public static class Host {
 	static float fixedTime;
 
 	public static void Reset() {
-		foreach (var g in objects) { g.dead = true; foreach (var c in g.comps) c.dead = true; }
+		// the scene is unloaded: its objects get OnDisable and OnDestroy, as on a level change
+		foreach (var g in objects.ToArray()) if (!g.dead && g.t.p == null) Kill(g);
 		objects.Clear(); cos.Clear(); doomed.Clear(); Resources.cache.Clear();
 		loading = 0; fixedTime = 0; FrameTime = 0.02f;
 		Time.time = Time.deltaTime = Time.realtimeSinceStartup = 0; Time.timeScale = 1; Time.frameCount = 0;
