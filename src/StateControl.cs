@@ -24,12 +24,12 @@ public class StateControl : MonoBehaviour {
 		UseColdTimeHalf = false;
 	}
 
-	/// <summary> Opens the area; the party goes unless a story took over. </summary>
+	/// <summary> Opens the area; the party goes unless a story or the area's dialog took over. </summary>
 	public static void AreaStart()
 	{
 		if(MapData.Areas.Length > 0)
 			MapData.Areas[AreaNow].SetActive(true);
-		if(StoryManager.control == null)
+		if(StoryManager.control == null && (GUIDialog.instance == null || !GUIDialog.instance.gameObject.activeInHierarchy))
 			AreaStartAfterDialog();
 	}
 
@@ -73,17 +73,20 @@ public class StateControl : MonoBehaviour {
 	{
 		ShakeAmount = amount;
 		ShakeTime = seconds;
-		if(Camera.main == null)
+		shakeEnd = Time.time + seconds;
+		// a camera already shaking goes on until the newest shake's end
+		if(Camera.main == null || Camera.main.GetComponent<StateControl>() != null)
 			return;
 		StateControl shaker = Camera.main.gameObject.AddComponent<StateControl>();
 		shaker.StartCoroutine(shaker.Shake());
 	}
 
+	static float shakeEnd;
+
 	IEnumerator Shake()
 	{
 		Vector3 start = transform.localPosition;
-		float end = Time.time + ShakeTime;
-		while(Time.time < end)
+		while(Time.time < shakeEnd)
 		{
 			transform.localPosition = start + new Vector3(Random.Range(-ShakeAmount, ShakeAmount), Random.Range(-ShakeAmount, ShakeAmount), 0);
 			yield return null;

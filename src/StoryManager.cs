@@ -24,8 +24,9 @@ public class StoryManager : MonoBehaviour {
 		foreach(GameObject item in storyItems)
 			item.SetActive(false);
 	}
-	// Shows clip ClipNow alone and counts its time.
+	// Shows clip ClipNow alone and counts its time; a skip before it no longer stops the count.
 	public void ShowClip(){
+		isSkip = false;
 		for(int i=0; i<clips.Length; i++)
 			clips[i].SetActive(i==ClipNow);
 		StartCoroutine(StartCountTime());

@@ -53,6 +53,7 @@ public class DialogStoryTests {
 		dialog.text = panel.AddComponent<SpriteText>();
 		dialog.lines = new string[]{"one", "two", "three"};
 		panel.SetActive(true);
+		StateControl.AreaStart();		//the area opens with its dialog: the party waits
 		ButtonNextDialog next = new GameObject("Next").AddComponent<ButtonNextDialog>();
 		Assert.Equal("one", dialog.text.Text);
 		next.OnButtonRelease();
@@ -93,7 +94,7 @@ public class DialogStoryTests {
 		Host.RunSeconds(5);
 		Assert.False(ai.isGo);
 		Assert.Equal(1, Shown());
-		story.StoryStart();				//played again, it runs to its end
+		story.ShowClipOP();				//restarted from the first clip, it runs to its end
 		Host.RunSeconds(3.5f);
 		Assert.True(ai.isGo);
 	}

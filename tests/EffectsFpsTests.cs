@@ -34,6 +34,7 @@ public class EffectsFpsTests {
 	{
 		WeaponFlash template = Add<WeaponFlash>("Flash");
 		template.flashMaterial = new Material();
+		template.flashMaterial.name = "Flash";
 		GameObject weapon = new GameObject("Weapon");
 		weapon.SetActive(false);
 		WeaponFx fx = weapon.AddComponent<WeaponFx>();
@@ -47,7 +48,7 @@ public class EffectsFpsTests {
 		Assert.Same(mesh, flash.flashRenderer);
 		Assert.Same(fx.fxWeaponTexture, flash.flashTex);
 		Host.Frame();
-		Assert.Same(template.flashMaterial, mesh.materials[1]);
+		Assert.Equal("Flash", mesh.materials[1].name);			//the renderer's own copy of it
 		List<float> a = Alphas(mesh.materials[1], 1 / flash.flashSpeed);
 		Assert.InRange(a.Max(), 0.14f, 0.15f);
 		Assert.InRange(a.Min(), 0f, 0.01f);

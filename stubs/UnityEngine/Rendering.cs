@@ -4,16 +4,26 @@ using System.Collections.Generic;
 namespace UnityEngine {
 public class Renderer : Component {
 	public bool enabled = true;
-	public Material[] materials = new Material[0]; // the renderer's own instances
+	public Material[] sharedMaterials = new Material[0];
+	// the renderer's own instances: a material given to it is copied on the first get
+	public Material[] materials {
+		get {
+			for (int i = 0; i < sharedMaterials.Length; i++)
+				if (sharedMaterials[i] != null && sharedMaterials[i].owner != this) { sharedMaterials[i] = new Material(sharedMaterials[i]); sharedMaterials[i].owner = this; }
+			return sharedMaterials;
+		}
+		set { sharedMaterials = (Material[])value.Clone(); }
+	}
 	public Material material {
 		get => materials.Length > 0 ? materials[0] : null;
-		set { if (materials.Length == 0) materials = new Material[1]; materials[0] = value; }
+		set { if (sharedMaterials.Length == 0) sharedMaterials = new Material[1]; sharedMaterials[0] = value; }
 	}
 }
 public class MeshRenderer : Renderer { }
 
 public class Material : Object {
 	Dictionary<string, object> props = new Dictionary<string, object>();
+	internal Renderer owner;
 	public Material() { }
 	public Material(Material source) { nm = source.nm; props = new Dictionary<string, object>(source.props); }
 	public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
