@@ -22,6 +22,8 @@ public class LevelLoader : MonoBehaviour {
 	{
 		_instance = this;
 		DontDestroyOnLoad(gameObject);
+		if(loading == null)
+			loading = gameObject.AddComponent<SimpleSprite>();	//the loader's own loading screen
 	}
 
 	void LoadMenu(GoToSubMenuButton.SubMenuList subMenu)
