@@ -42,7 +42,7 @@ public class CharaControl : MonoBehaviour {
 		body = model.GetComponent<GoodGuyBodyLocation>();
 	}
 
-	/// <summary> Takes damage; at zero HP a monster is removed and a hero falls. </summary>
+	/// <summary> Takes damage; at zero HP a monster is removed (and counted) and a hero falls. </summary>
 	public void Hit(int damage)
 	{
 		if(HP <= 0)
@@ -53,7 +53,10 @@ public class CharaControl : MonoBehaviour {
 		if(isPlayer)
 			GUIHeroRevive.HeroFall(this);
 		else
+		{
+			AchievementManager.TotalMonsterNum++;
 			Destroy(gameObject);
+		}
 	}
 
 	/// <summary> A skill or attack of this fighter reached target. </summary>

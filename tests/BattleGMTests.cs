@@ -53,8 +53,10 @@ public class BattleGMTests {
 		Press(4);
 		Assert.Equal(0, objects.transform.childCount);
 		Assert.Equal(3, ChaData.GetEnemysGameObjects(new int[]{-1}).Length);
+		AchievementManager.TotalMonsterNum = 0;
 		Press(0);
 		Assert.Equal(0, ChaData.ChaRoot[4].childCount);
+		Assert.Equal(3, AchievementManager.TotalMonsterNum);
 		Fighter(ChaData.ChaRoot[4]);
 		Press(1);
 		Assert.Equal(0, ChaData.ChaRoot[4].childCount);
