@@ -24,13 +24,16 @@ public class StateControl : MonoBehaviour {
 		UseColdTimeHalf = false;
 	}
 
-	/// <summary> Opens the area; the party goes unless a story or the area's dialog took over. </summary>
+	/// <summary> Opens the area; the party goes, or waits while a story or the area's dialog took over. </summary>
 	public static void AreaStart()
 	{
 		if(MapData.Areas.Length > 0)
 			MapData.Areas[AreaNow].SetActive(true);
 		if(StoryManager.control == null && (GUIDialog.instance == null || !GUIDialog.instance.gameObject.activeInHierarchy))
 			AreaStartAfterDialog();
+		else
+			foreach(PCControl pc in ChaData.charaControls)
+				pc.AI.Go(false);
 	}
 
 	public static void AreaStartAfterDialog()

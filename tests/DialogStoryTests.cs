@@ -64,6 +64,19 @@ public class DialogStoryTests {
 		Assert.False(panel.activeSelf);
 		Assert.True(ai.isGo);
 
+		GameObject area1 = new GameObject("Area1");		//the next area opens its own dialog: the party waits again
+		area1.SetActive(false);
+		MapData.Areas = new GameObject[]{area.gameObject, area1};
+		panel.transform.parent = area1.transform;
+		dialog.lines = new string[]{"four", "five"};
+		panel.SetActive(true);
+		StateControl.PlayerisReadyGo(0);
+		Assert.Equal("four", dialog.text.Text);
+		Assert.False(ai.isGo);
+		next.OnButtonRelease();
+		next.OnButtonRelease();
+		Assert.True(ai.isGo);
+
 		ai.Go(false);
 		Assert.False(skip.activeSelf);
 		story.StoryStart();
