@@ -16,7 +16,6 @@ public class LevelLoader : MonoBehaviour {
 	public float LoadingValue;				//0 to 1
 	public SimpleSprite loading;
 	public int defaultSubMenuID;			//GoToSubMenuButton.SubMenuList
-	public int smallMapID;
 
 	void Awake()
 	{
@@ -45,7 +44,7 @@ public class LevelLoader : MonoBehaviour {
 	/// <summary> The small map menu showing small map id. </summary>
 	public void Load_SmallmapMenuForItemMall(int id)
 	{
-		smallMapID = id;
+		BigMapMenuManager.curSmallMapID = id;
 		Load_MapMenu();
 	}
 }

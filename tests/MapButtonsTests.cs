@@ -66,14 +66,23 @@ public class MapButtonsTests {
 		box.PressOK();
 		Press(3);
 		Assert.Equal(new[] { 2, 3 }, battles);
-		// the small map: its stage buttons, one selected at a time
+		// the small map: its stage buttons, locked until their needed stage is passed, one selected at a time
 		var small = new GameObject("SmallMap"); small.AddComponent<SingleSelectionController>();
-		for (int i = 0; i < 2; i++) new GameObject("stage").AddComponent<SmallMapButton>().transform.parent = small.transform;
+		for (int i = 0; i < 3; i++) {
+			var go = new GameObject("stage"); go.transform.parent = small.transform;
+			go.AddComponent<SmallMapButton>().neededMapID = 301 + i;
+		}
 		var m = small.AddComponent<SmallMapButtonManager>(); m.Initailize();
+		PlayerData.passedStage = 302;
+		foreach (var b in m.mapButtons) b.SetMapState();
+		Assert.Equal(new[] { false, false, true }, System.Array.ConvertAll(m.mapButtons, b => b.IsLocked));
+		Assert.Equal(new[] { true, true, false }, System.Array.ConvertAll(m.mapButtons, b => b.properties.hidden[(int)PropertySprite.IconProperty.lockedState]));
 		var p = new POINTER_INFO { evt = POINTER_INFO.INPUT_EVENT.PRESS };
-		m.mapButtons[0].ProcessInput(ref p); m.mapButtons[1].ProcessInput(ref p);
+		m.mapButtons[0].ProcessInput(ref p); m.mapButtons[2].ProcessInput(ref p); m.mapButtons[2].ProcessInput(ref p);
 		Assert.False(m.mapButtons[0].IsSelecting());
-		Assert.True(m.mapButtons[1].IsSelecting());
+		Assert.True(m.mapButtons[2].IsSelecting());
+		Assert.Equal(new[] { 2, 3 }, battles);
+		Assert.Equal("", box.ShownText);
 	}
 
 	[Fact]
@@ -91,12 +100,13 @@ public class MapButtonsTests {
 		Assert.Equal(TextTable.get_UITextByID(227), box.ShownText);
 		Assert.Equal(305, PlayerData.passedStage);
 		box.PressOK();
-		Enter(0);	// a new player is in region 1
-		BigMapMenuManager.curSmallMapID = 2;
-		regions[3].UseItemMallOpenAllPoints();	// every stage of region 2, then its small map reloads
+		Enter(0);	// a new player is in region 1, on small map 4
+		BigMapMenuManager.curSmallMapID = 1;
+		LevelLoader.instance.Load_SmallmapMenuForItemMall(4);
+		regions[3].UseItemMallOpenAllPoints();	// every stage of region 2, then the small map open reloads
 		Assert.Equal(205, PlayerData.passedStage);
 		box.PressOK();
-		Assert.Equal(new List<string> { "Menu" }, Host.LoadedLevels);
-		Assert.Equal(2, LevelLoader.instance.smallMapID);
+		Assert.Equal(new List<string> { "Menu", "Menu" }, Host.LoadedLevels);
+		Assert.Equal(4, BigMapMenuManager.curSmallMapID);
 	}
 }
