@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// One row of the ActiveSkill table (Data/ActiveSkill.xml). effectID: shorter than 6 characters,
+/// One row of the ActiveSkill table (Data/ActiveSkill.xml). effectID: shorter than 7 characters,
 /// or with skill number 54 at characters 5-6, is a god transform; otherwise characters 5-6 give
 /// the skill number and the class effectID + "RE" its behaviour.
 /// </summary>

@@ -12,13 +12,12 @@ public class FPSDisplay : MonoBehaviour
 		private bool booLastDisPlayFPS;
 
 		/// <summary>
-		/// When the counter is off at start, the component disables itself, so turning displayFPS
-		/// on later has no effect until the scene reloads.
+		/// When the counter is off at start, the text is hidden until displayFPS is turned on.
 		/// </summary>
 		void Start () {
 				if (!displayFPS) {
 						fpsText.Hide(true);
-						enabled = false;
+						timeleft = updateInterval;
 				} else {
 						timeleft = updateInterval;
 						booLastDisPlayFPS = FPSDisplay.displayFPS;

@@ -110,7 +110,10 @@ public class GMCommand : MonoBehaviour {
 	//===========================================================================
 	void OnGUI() {
 		if(!GMMenuEnabled)
+		{
+			bg.SetActive(false);
 			return;
+		}
 		
 		// While hidden, only the ShowGMCommand button is drawn and nothing else is laid out this
 		// frame.

@@ -470,10 +470,10 @@ public class StartGame : MonoBehaviour {
 				{
 					for(int b=0 ; b<pc.ActiveSkills.Length ; b++)
 					{
-						if(pc.ActiveSkills[b] >= 0 && pc.ActiveSkills[b] == passive.skillCoolDownTarget[a])
+						if(pc.ActiveSkills[b] >= 0 && pc.ActiveSkills[b] == passive.skillCoolDownTarget[a] && pc2.Skills[b] != null)
 						{
-							// Skills[b] can be null when GetActiveSkill found no data for that ID.
-							// The >= 0 check does not guard against that case.
+							// Skills[b] is null after an empty slot or when GetActiveSkill found no
+							// data for that ID; such a slot is skipped.
 							pc2.Skills[b].ReloadTime += passive.addSkillReloadTime;
 						}
 					}
@@ -513,10 +513,9 @@ public class StartGame : MonoBehaviour {
 		SkillData skill;
 
 		// effectID is read as a fixed layout: characters 5 and 6 hold the two-digit skill number.
-		// An ID shorter than 6 characters, or one whose number is 54, takes the god-transform
-		// path. A 6-character ID would pass this check but fail the Substring(5, 2) calls below,
-		// so effect IDs must be at least 7 characters.
-		if(skillData.effectID.Length < 6 || int.Parse(skillData.effectID.Substring(5, 2)) == 54)
+		// An ID shorter than 7 characters, or one whose number is 54, takes the god-transform
+		// path.
+		if(skillData.effectID.Length < 7 || int.Parse(skillData.effectID.Substring(5, 2)) == 54)
 		{
 			skillObject = new GameObject("TransformGod");
 			skillObject.AddComponent("GodChangeRE");

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -67,8 +68,11 @@ public class BattleStartTests {
 		healer.ChaID = 3;
 		healer.Level = 30;
 		healer.EquipID = new int[]{100002, 200001, -1, 400000};	//weapon, armour, decoration (money +0.2)
-		healer.ActiveSkills = new int[]{2, -1, 1};					//the empty slot ends the list
-		healer.PassiveSkills = new int[]{-1, 1, -1};				//an empty slot is skipped
+		healer.ActiveSkills = new int[]{77, -1, 0};					//the empty slot ends the list
+		healer.PassiveSkills = new int[]{-1, 1, 3};					//an empty slot is skipped; 3 cuts skill 0's reload
+		// a six-character effect ID has no skill number at characters 5-6: a god transform
+		var skills = (Dictionary<int, ActiveSkill>)typeof(ActiveSkillTable).GetField("table", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		skills[77] = new ActiveSkill { ID = 77, effectID = "Skill7" };
 		PC unknown = new PC();
 		unknown.ChaID = 99;
 		PlayerData.PCList = new List<PC>{healer, unknown};
@@ -79,7 +83,7 @@ public class BattleStartTests {
 		Assert.Equal(600, h.HP);
 		Assert.Equal((60f - 4f + 10f) * 1.1f, h.STA_Atk, 3);
 		Assert.Equal(45f + 2f + 8f, h.STA_Def, 3);
-		Assert.NotNull(h.Skills[0]);
+		Assert.True(h.Skills[0].isGodSkill);
 		Assert.Null(h.Skills[2]);
 		Assert.Equal(1.2f, StateControl.ClearCashBoost, 3);
 		PCControl u = ChaData.charaControls[1];

@@ -82,11 +82,11 @@ public class EffectsFpsTests {
 		Assert.Equal("10.00 FPS", text.Text);
 		Assert.Equal(Color.yellow, text.color);
 		FPSDisplay.displayFPS = false;
-		FPSDisplay off = Add<FPSDisplay>("Off");		//off at start: it switches itself off
+		FPSDisplay off = Add<FPSDisplay>("Off");		//off at start: hidden, but it stays on for the switch
 		off.fpsText = fps.fpsText;
 		Host.Frame();
 		Assert.True(text.IsHidden() && fps.fpsText.shadow.IsHidden());
-		Assert.False(off.enabled);
+		Assert.True(off.enabled);
 	}
 
 	[Fact]
