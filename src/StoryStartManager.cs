@@ -14,7 +14,7 @@ public class StoryStartManager : StoryManager {
 		SetStoryItems();
 		ClipNow = -1;
 		StoryManager.isSkip = false;
-		GUICamera.ShowGUI(4);
+		GUICamera.ShowGUI(GUIManager.GUINames.GUIStory);
 		StartCoroutine(StartCountTime());
 	}
 
@@ -23,7 +23,7 @@ public class StoryStartManager : StoryManager {
 			ButtonSkip.Instance.MyGameObject.SetActive(false);
 
 		DeleteStoryItems();
-		GUICamera.DisableGUI(4);
+		GUICamera.DisableGUI(GUIManager.GUINames.GUIStory);
 		StateControl.AreaStartAfterDialog();
 		
 		StoryManager.control = null;
