@@ -82,37 +82,26 @@ public class StartGame : MonoBehaviour {
 			// and every table before sample heroes are built.
 			if(PlayerData.PCList.Count <1)
 			{
-				GoodGuyModelListStr GGmodelL = (Instantiate(Resources.Load("GamePrefab/Models/Lists/GoodGuyModelList")) as GameObject).GetComponent<GoodGuyModelListStr>();		//人物模型選項初始化
-				GoodGuyModelListStr.control = GGmodelL;
-				WeaponModelListStr WpmodelL = (Instantiate(Resources.Load("GamePrefab/Models/Lists/WeaponModelList")) as GameObject).GetComponent<WeaponModelListStr>();		//裝備模型選項初始化
-				WeaponModelListStr.control = WpmodelL;
+				GoodGuyModelListStr.control = (Instantiate(Resources.Load("GamePrefab/Models/Lists/GoodGuyModelList")) as GameObject).GetComponent<GoodGuyModelListStr>();		//人物模型選項初始化
+				WeaponModelListStr.control = (Instantiate(Resources.Load("GamePrefab/Models/Lists/WeaponModelList")) as GameObject).GetComponent<WeaponModelListStr>();		//裝備模型選項初始化
 
 				GameObject temp = new GameObject("ttt");										//Table初始化
-				GoodGuyTable goodT = temp.AddComponent<GoodGuyTable>();
-				goodT.Load();
-				BadGuyTable badT = temp.AddComponent<BadGuyTable>();
-				badT.Load();
-				ActiveSkillTable activeT = temp.AddComponent<ActiveSkillTable>();
-				activeT.Load();
-				PassiveSkillTable passiveT = temp.AddComponent<PassiveSkillTable>();
-				passiveT.Load();
-				EquipmentTable equipT = temp.AddComponent<EquipmentTable>();
-				equipT.Load();
-				MonsterAITable monsterT = temp.AddComponent<MonsterAITable>();
-				monsterT.Load();
-				DropBoxTable DropBoxT = temp.AddComponent<DropBoxTable>();
-				DropBoxT.Load();
-				DropTable DropT = temp.AddComponent<DropTable>();
-				DropT.Load();
-				TextTable textT = temp.AddComponent<TextTable>();
-				textT.Load();
+				temp.AddComponent<GoodGuyTable>().Load();
+				temp.AddComponent<BadGuyTable>().Load();
+				temp.AddComponent<ActiveSkillTable>().Load();
+				temp.AddComponent<PassiveSkillTable>().Load();
+				temp.AddComponent<EquipmentTable>().Load();
+				temp.AddComponent<MonsterAITable>().Load();
+				temp.AddComponent<DropBoxTable>().Load();
+				temp.AddComponent<DropTable>().Load();
+				temp.AddComponent<TextTable>().Load();
 
 				// This wait happens after the tables are loaded and before get_GoodGuy is called.
 				yield return new WaitForSeconds(2.5f);
-					// This builds 15 sample heroes at level 50, with IDs 0 to 14. GoodGuyTable
-					// needs an entry for each of these IDs, because the result is not
-					// null-checked.
-					for (int a = 0; a < 15; a++)
+				// This builds 15 sample heroes at level 50, with IDs 0 to 14. GoodGuyTable
+				// needs an entry for each of these IDs, because the result is not
+				// null-checked.
+				for (int a = 0; a < 15; a++)
 				{
 					PC newPC = new PC();
 					newPC.Level = 50;
@@ -130,9 +119,9 @@ public class StartGame : MonoBehaviour {
 					
 					PlayerData.PCList.Add(newPC);
 				}
-					// The team comes from the Team field set in the inspector. Its entries are
-					// indexes into PCList.
-					PlayerData.team = Team;
+				// The team comes from the Team field set in the inspector. Its entries are
+				// indexes into PCList.
+				PlayerData.team = Team;
 				PlayerData.props = new int[]{900000, -1, 920000};
 
 				// The tables were only needed to fill static data, so the holder object can be
@@ -273,7 +262,7 @@ public class StartGame : MonoBehaviour {
 	}
 	
 	public int[] Team = new int[4];
-	public PCControl CreatePC (PC pc, int serial, int num)
+	public PCControl CreatePC (PC pc, int serial, int partyNum)
 	{
 		GoodGuy goodData = GoodGuyTable.get_GoodGuy(pc.ChaID);
 		if(goodData == null)
@@ -315,30 +304,30 @@ public class StartGame : MonoBehaviour {
 		pcd.soundController.Sound[4] = GetSound.GetGoodGuySound(SoundList.GoodList[goodData.soundID].DeadSound);
 		pcd.soundController.Sound[5] = GetSound.GetGoodGuySound(SoundList.GoodList[goodData.soundID].ChangeSound);
 
-		PCControl pc2 = PCObject.AddComponent<PCControl>();
+		PCControl pcControl = PCObject.AddComponent<PCControl>();
 
 		// iconID packs two values. For example, 1203 means sheet 12, index 3.
-		pc2.PCIcon = GetIcon.GetPCIcon(goodData.iconID / 100, goodData.iconID % 100);
-		pc2.ChaID = num;
-		pc2.PCIconXOff = GetIconXOff(pc.ChaID);
-		pc2.PCID = serial;
-		pc2.SetChara(goodData, CharaMesh, true, pcd);
+		pcControl.PCIcon = GetIcon.GetPCIcon(goodData.iconID / 100, goodData.iconID % 100);
+		pcControl.ChaID = partyNum;
+		pcControl.PCIconXOff = GetIconXOff(pc.ChaID);
+		pcControl.PCID = serial;
+		pcControl.SetChara(goodData, CharaMesh, true, pcd);
 		
 		//Initial Self handle unit function
-		pc2.trans.localScale = Vector3.one;
-		pc2.EXPBoost = 0;
-		pc2.ClassChangeLV[0] = goodData.secondClassLevel;
-		pc2.ClassChangeLV[1] = goodData.thirdClassLevel;
-		pc2.ClassChangeModel[0] = goodData.secondClassModelID;
-		pc2.ClassChangeModel[1] = goodData.thirdClassModelID;
+		pcControl.trans.localScale = Vector3.one;
+		pcControl.EXPBoost = 0;
+		pcControl.ClassChangeLV[0] = goodData.secondClassLevel;
+		pcControl.ClassChangeLV[1] = goodData.thirdClassLevel;
+		pcControl.ClassChangeModel[0] = goodData.secondClassModelID;
+		pcControl.ClassChangeModel[1] = goodData.thirdClassModelID;
 		
 		//===Initial Data===
-		pc2.level = pc.Level;
+		pcControl.level = pc.Level;
 		
 		//ATTR
-		pc2.STA_MaxHp += (int)(pc.Level * goodData.hpUp);
-		pc2.STA_Atk += pc.Level * goodData.atkUp;
-		pc2.STA_Def += pc.Level * goodData.defUp;
+		pcControl.STA_MaxHp += (int)(pc.Level * goodData.hpUp);
+		pcControl.STA_Atk += pc.Level * goodData.atkUp;
+		pcControl.STA_Def += pc.Level * goodData.defUp;
 		
 		//Weapon		
 		if(pc.EquipID[0] >= 0)
@@ -380,15 +369,15 @@ public class StartGame : MonoBehaviour {
 			
 			//ATTR
 			if(goodData.classID == 4)
-				pc2.STA_Atk -= equip.AddAttack;
+				pcControl.STA_Atk -= equip.AddAttack;
 			else
-				pc2.STA_Atk += equip.AddAttack;
+				pcControl.STA_Atk += equip.AddAttack;
 
-			pc2.STA_Def += equip.AddProtect;
-			pc2.STA_ASpd += equip.AddAttackSpeed;
-			pc2.STA_MSpd += equip.AddMoveSpeed;
-			pc2.STA_Crit += equip.AddCrit;
-			pc2.EXPBoost += equip.AddEXP;
+			pcControl.STA_Def += equip.AddProtect;
+			pcControl.STA_ASpd += equip.AddAttackSpeed;
+			pcControl.STA_MSpd += equip.AddMoveSpeed;
+			pcControl.STA_Crit += equip.AddCrit;
+			pcControl.EXPBoost += equip.AddEXP;
 			// ClearCashBoost is a running total across the whole party. Load resets it before any
 			// CreatePC call, and each piece of equipment adds to it.
 			StateControl.ClearCashBoost += equip.AddMoney;
@@ -403,15 +392,15 @@ public class StartGame : MonoBehaviour {
 				
 				//ATTR
 				if(goodData.classID == 4)
-					pc2.STA_Atk -= equip.AddAttack;
+					pcControl.STA_Atk -= equip.AddAttack;
 				else
-					pc2.STA_Atk += equip.AddAttack;
+					pcControl.STA_Atk += equip.AddAttack;
 				
-				pc2.STA_Def += equip.AddProtect;
-				pc2.STA_ASpd += equip.AddAttackSpeed;
-				pc2.STA_MSpd += equip.AddMoveSpeed;
-				pc2.STA_Crit += equip.AddCrit;
-				pc2.EXPBoost += equip.AddEXP;
+				pcControl.STA_Def += equip.AddProtect;
+				pcControl.STA_ASpd += equip.AddAttackSpeed;
+				pcControl.STA_MSpd += equip.AddMoveSpeed;
+				pcControl.STA_Crit += equip.AddCrit;
+				pcControl.EXPBoost += equip.AddEXP;
 				StateControl.ClearCashBoost += equip.AddMoney;
 			}
 		}
@@ -425,11 +414,11 @@ public class StartGame : MonoBehaviour {
 			if(pc.ActiveSkills[i] < 0)
 				break;
 			
-			pc2.Skills[i] = GetActiveSkill(pc.ActiveSkills[i], pc2);
-			if(pc2.Skills[i] != null)
+			pcControl.Skills[i] = GetActiveSkill(pc.ActiveSkills[i], pcControl);
+			if(pcControl.Skills[i] != null)
 			{
-				pc2.Skills[i].transform.parent = PCObject.transform;
-				pc2.Skills[i].transform.localPosition = Vector3.zero;
+				pcControl.Skills[i].transform.parent = PCObject.transform;
+				pcControl.Skills[i].transform.localPosition = Vector3.zero;
 			}
 		}
 		
@@ -447,18 +436,18 @@ public class StartGame : MonoBehaviour {
 			PassiveSkill passive = PassiveSkillTable.get_PassiveSkill(pc.PassiveSkills[i]);
 			if(passive != null)
 			{
-				pc2.STA_MaxHp += (int)passive.addMaxHp;
-				pc2.STA_Atk += passive.AddAttack;
-				pc2.STA_Def += passive.AddProtect;
-				pc2.STA_ASpd += passive.addAPD;
-				pc2.STA_MSpd += passive.addMOV;
-				pc2.STA_Crit += passive.addCrit;
-				pc2.STA_CritD += passive.addCritD;
-				pc2.STA_Reg += passive.addREG;
-				pc2.STA_Pow += passive.addPOW;
-				pc2.STA_Wgt += passive.addWGT;
-				pc2.STA_ARange += passive.ATKRange;
-				pc2.STA_DrainBlood += passive.addDrainBloodWhenNormalAttack;
+				pcControl.STA_MaxHp += (int)passive.addMaxHp;
+				pcControl.STA_Atk += passive.AddAttack;
+				pcControl.STA_Def += passive.AddProtect;
+				pcControl.STA_ASpd += passive.addAPD;
+				pcControl.STA_MSpd += passive.addMOV;
+				pcControl.STA_Crit += passive.addCrit;
+				pcControl.STA_CritD += passive.addCritD;
+				pcControl.STA_Reg += passive.addREG;
+				pcControl.STA_Pow += passive.addPOW;
+				pcControl.STA_Wgt += passive.addWGT;
+				pcControl.STA_ARange += passive.ATKRange;
+				pcControl.STA_DrainBlood += passive.addDrainBloodWhenNormalAttack;
 				
 				// Percentages multiply together across all passives. For example, two passives at
 				// 1.1 give 1.21. They are applied below, after every flat bonus has been added.
@@ -470,11 +459,11 @@ public class StartGame : MonoBehaviour {
 				{
 					for(int b=0 ; b<pc.ActiveSkills.Length ; b++)
 					{
-						if(pc.ActiveSkills[b] >= 0 && pc.ActiveSkills[b] == passive.skillCoolDownTarget[a] && pc2.Skills[b] != null)
+						if(pc.ActiveSkills[b] >= 0 && pc.ActiveSkills[b] == passive.skillCoolDownTarget[a] && pcControl.Skills[b] != null)
 						{
 							// Skills[b] is null after an empty slot or when GetActiveSkill found no
 							// data for that ID; such a slot is skipped.
-							pc2.Skills[b].ReloadTime += passive.addSkillReloadTime;
+							pcControl.Skills[b].ReloadTime += passive.addSkillReloadTime;
 						}
 					}
 				}
@@ -483,21 +472,21 @@ public class StartGame : MonoBehaviour {
 		
 		// The scaling must come after the level, equipment and passive flat additions. Moving it
 		// earlier would change the result.
-		pc2.STA_MaxHp = (int)(pc2.STA_MaxHp * HPPercent);
-		pc2.STA_Atk = pc2.STA_Atk * ATKPercent;
-		pc2.STA_Def = pc2.STA_Def * DEFPercent;
+		pcControl.STA_MaxHp = (int)(pcControl.STA_MaxHp * HPPercent);
+		pcControl.STA_Atk = pcControl.STA_Atk * ATKPercent;
+		pcControl.STA_Def = pcControl.STA_Def * DEFPercent;
 		
 		if(goodData.classID == 4)	//Healer
 		{
 			PCObject.AddComponent<AIPC>().SetAI(goodData.autoAIRadius, 0);
 			// Healer slots are chosen by ChaID parity. Two healers with the same parity overwrite
 			// each other's entry.
-			ChaData.HealChasNum[pc.ChaID % 2] = num;
+			ChaData.HealChasNum[pc.ChaID % 2] = partyNum;
 		}
 		else
 			PCObject.AddComponent<AIPC>().SetAI(goodData.autoAIRadius, -1);
 		
-		return pc2;
+		return pcControl;
 	}
 	
 	public SkillData GetActiveSkill(int skillID, CharaControl control)
