@@ -79,16 +79,16 @@ public class GMCommand : MonoBehaviour {
 		};
 		
 		// MenuDataCenter
-		GameObject gos = GameObject.FindGameObjectWithTag("MenuDataCenter");
+		GameObject dataCenterObject = GameObject.FindGameObjectWithTag("MenuDataCenter");
 		// Without MenuDataCenter the item and skill commands would dereference null, so the whole
 		// component is disabled.
-		if(gos == null){ 
+		if(dataCenterObject == null){ 
 			Debug.LogWarning("Can't find MenuDataCenter in GMCommand");
 			enabled = false;
 			return;
 		}
 		
-		mdc = gos.GetComponent<MenuDataCenter>();
+		mdc = dataCenterObject.GetComponent<MenuDataCenter>();
 		
 		mainWindow = new Rect(Screen.width * 0.01f, 
 								Screen.height * 0.15f , 
@@ -221,11 +221,11 @@ public class GMCommand : MonoBehaviour {
 	/// rejects the item.
 	/// </summary>
 	bool makeItem(Equipment whichItem) {
-		bool alreadyHaveItemInBag = mdc.playerItemBag.add_ItemToBag(whichItem);
+		bool isAddedToBag = mdc.playerItemBag.add_ItemToBag(whichItem);
 		
 		AchievementManager.AddEquipCheck(whichItem.ItemID);
 
-		if(!alreadyHaveItemInBag) {
+		if(!isAddedToBag) {
 			return false;
 		}	
 		return true;
