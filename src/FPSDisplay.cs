@@ -15,11 +15,10 @@ public class FPSDisplay : MonoBehaviour
 		/// When the counter is off at start, the text is hidden until displayFPS is turned on.
 		/// </summary>
 		void Start () {
+				timeleft = updateInterval;
 				if (!displayFPS) {
 						fpsText.Hide(true);
-						timeleft = updateInterval;
 				} else {
-						timeleft = updateInterval;
 						booLastDisPlayFPS = FPSDisplay.displayFPS;
 						fpsText.Hide(!displayFPS);
 				}
